@@ -123,8 +123,8 @@ public class character_control_script : MonoBehaviour {
 /// <summary>
 /// Any contact not tagged "W", including "B", sets witcolor false.
 /// </summary>
-void OnCollisionEnter2D(Collision2D noInameIhave) {
-		if (noInameIhave.gameObject.tag == "W" ) {
+void OnCollisionEnter2D(Collision2D collision) {
+		if (collision.gameObject.tag == "W" ) {
 			OnWhiteSurface = true;
 			JumpedFromBlack = false;
 			OnBlackSurface = false;
@@ -132,7 +132,7 @@ void OnCollisionEnter2D(Collision2D noInameIhave) {
 		} else {animo.SetBool("witcolor",false);
 		}
 
-		if (noInameIhave.gameObject.tag == "B") {
+		if (collision.gameObject.tag == "B") {
 			OnBlackSurface = true;
 			JumpedFromWhite = false;
 			OnWhiteSurface = false;
@@ -140,11 +140,11 @@ void OnCollisionEnter2D(Collision2D noInameIhave) {
  }
 		
 
-	void OnTriggerEnter2D(Collider2D otwher) {
-		if (otwher.gameObject.tag == "gam") {
+	void OnTriggerEnter2D(Collider2D other) {
+		if (other.gameObject.tag == "gam") {
 			win.SetActive(true);
 		}
-		if (otwher.gameObject.tag == "Di") {
+		if (other.gameObject.tag == "Di") {
 		GAEMover.SetActive(true);
 		Destroy(gameObject);}
 	}
