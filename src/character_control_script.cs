@@ -23,12 +23,12 @@ public class character_control_script : MonoBehaviour {
 
 
 	/// <summary>
-	/// ds runs before jumpo, so a same-colour landing ends the run before a jump in this frame can
+	/// colourRule runs before jumpo, so a same-colour landing ends the run before a jump in this frame can
 	/// reset the colour flags.
 	/// </summary>
 	void Update() {
 
-		ds();
+		colourRule();
 
 		jumpo();
 		Rmove ();
@@ -36,13 +36,13 @@ public class character_control_script : MonoBehaviour {
 		moveUp();
 		movedown();
 
-		srr();
+		flip();
 
-		stop();
+		run();
 
 
 	}
-	void srr () {
+	void flip () {
 		float h = Input.GetAxis("Horizontal");
 		if(h < 0)
         {
@@ -53,22 +53,22 @@ public class character_control_script : MonoBehaviour {
 			PlayerSprite.flipX = false;
         }
 	}
-	void  ds () {
+	void  colourRule () {
 		// Ends the run only when the current surface matches the colour last jumped from.
 		if(JumpedFromBlack && OnBlackSurface) {
-			dii ();
+			die ();
 		}
 		if(JumpedFromWhite && OnWhiteSurface) {
-			dii ();
+			die ();
 		}
 	}
-	void dii () {
+	void die () {
 		GAEMover.SetActive(true);
 	// Destroy is deferred to the end of the frame, so the remaining Update calls still run this
 	// frame.
 	Destroy(gameObject);
 	}
-	void stop () {
+	void run () {
 		if (Input.GetKey(KeyCode.A)||Input.GetKey(KeyCode.D)) {
 			animo.SetTrigger("run");
 		} else {
